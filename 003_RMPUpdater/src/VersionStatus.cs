@@ -1,0 +1,10 @@
+namespace RMP_Updater
+{
+    public enum VersionStatus
+    {
+        Undefined,
+        IsOlder,
+        IsUpToDate,
+        IsNewer
+    }
+}
