@@ -150,9 +150,9 @@ namespace RMP_Locales
             string list = string.Empty;
             foreach (string s in this.objNames.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries))
             {
-                // This is a substring test against the whole ignore-list resource, not an exact
-                // key match, so any entry that appears inside that text is left out as well.
-                if (!Properties.Resources.ResourceManager.GetString("ObjectIgnoreList").Contains(s))
+                // The name before '=' is looked up in the ignore-list resource as a substring, so
+                // a name that appears inside that text is left out.
+                if (!Properties.Resources.ResourceManager.GetString("ObjectIgnoreList").Contains(s.Split('=')[0]))
                 {
                     list += s + Environment.NewLine;
                 }

@@ -117,12 +117,13 @@ namespace RMP_Utils
         /// </summary>
         public static string GetPreservedDirectoryStructure(List<string> allInputDirectoriesOrFiles, string inputDirectory, string outputDirectory)
         {
-            var inputDirSplitted = inputDirectory.Split('\\');
+            var separator = Path.DirectorySeparatorChar;
+            var inputDirSplitted = inputDirectory.Split(separator);
             var longestCommonDir = string.Empty;
             for (var i = 0; i < inputDirSplitted.Length; i++)
             {
                 // Prefix of the first i+1 segments, e.g. i=1 on "C:\a\b" gives "C:\a".
-                var testDir = string.Join("\\", inputDirSplitted, 0, i + 1);
+                var testDir = string.Join(separator.ToString(), inputDirSplitted, 0, i + 1);
                 var isCommonAsd = false;
                 foreach (var cur in allInputDirectoriesOrFiles)
                 {
@@ -132,8 +133,8 @@ namespace RMP_Utils
                     else
                         dirName = Path.GetDirectoryName(cur);
 
-                    // The comparison is plain text, so "C:\ab" counts as starting with "C:\a".
-                    if (dirName != inputDirectory && !dirName.StartsWith(testDir))
+                    // Whole segments are compared, so "C:\ab" does not lie inside "C:\a".
+                    if (dirName != inputDirectory && dirName != testDir && !dirName.StartsWith(testDir + separator))
                     {
                         isCommonAsd = true;
                         break;
@@ -145,7 +146,7 @@ namespace RMP_Utils
                 {
                     // The prefix one segment shorter is the last one that matched every input; for
                     // i=0 this gives an empty string.
-                    longestCommonDir = string.Join("\\", inputDirSplitted, 0, i);
+                    longestCommonDir = string.Join(separator.ToString(), inputDirSplitted, 0, i);
                     break;
                 }
                 // continue
@@ -161,9 +162,9 @@ namespace RMP_Utils
             // No lost of information since no common directory has been found!
             if (longestCommonDir == string.Empty)
             {
-                // With nothing shared, the whole input path is kept with ':' removed, e.g.
-                // "D:\x\y" under "out" becomes "out\D\x\y".
-                var outputFormattedDirName = inputDirectory.Replace(":", string.Empty); // we remove ':'
+                // With nothing shared, the whole input path is kept with ':' and a leading
+                // separator removed, e.g. "D:\x\y" under "out" becomes "out\D\x\y".
+                var outputFormattedDirName = inputDirectory.Replace(":", string.Empty).TrimStart(separator);
                 outDir = Path.Combine(outputDirectory, outputFormattedDirName);
             }
             // The Longest Common Directory is an entire path longer than

@@ -14,7 +14,7 @@ namespace RMP_WatermarkPlugin {
 
         public ControlPoint PluginControlPoint {
             get {
-                return ControlPoint.Background;
+                return ControlPoint.AfterResize;
             }
         }
 

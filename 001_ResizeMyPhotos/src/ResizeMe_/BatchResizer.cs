@@ -204,7 +204,7 @@ namespace ResizeMe_
             // The longer side is set to sizeInPixels, and square images take the width branch.
             // Images are never enlarged: a coefficient above 1 returns the original size. For
             // example, 4000x3000 at 1000 gives 1000x750.
-            if (method == ResizeMethod.FitLonger)
+            if (method == ResizeMethod.FitLongestEdge)
             {
                 double coeff = 1.0;
                 if (origSize.Height > origSize.Width)
@@ -420,7 +420,7 @@ namespace ResizeMe_
         {
             Size newSize;
             // what size shall the image be?
-            if (settings.sizeType == ResizeSizeType.Absolute)
+            if (settings.sizeType == ImgSizeType.Absolute)
             {
                 newSize = GetNewSize(bmp.Size, settings.resizeMethod, settings.absoluteSize);
             }
