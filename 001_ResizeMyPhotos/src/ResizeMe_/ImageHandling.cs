@@ -42,7 +42,6 @@ namespace ResizeMe_
         public static Image ResizeImage(Image image, Size size, InterpolationMode interpolationMode)
         {
             Bitmap resized = new Bitmap(size.Width, size.Height);
-            resized.SetResolution(image.HorizontalResolution, image.VerticalResolution);
             using (Graphics graphics = Graphics.FromImage(resized))
             {
                 graphics.InterpolationMode = interpolationMode;
