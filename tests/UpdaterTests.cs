@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using ResizeMe_;
+using RMP_Updater;
+using RMP_Utils;
+using Xunit;
+
+namespace ResizeMyPhotos.Tests
+{
+    public class UpdaterTests
+    {
+        /// <summary>
+        /// Checks with the update address's requests sent to a one-answer server on this machine,
+        /// or to a closed port when versionXml is null.
+        /// </summary>
+        private static UpdateCheckResult Check(string versionXml)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            Thread server = new Thread(() =>
+            {
+                using (TcpClient client = listener.AcceptTcpClient())
+                using (StreamReader reader = new StreamReader(client.GetStream()))
+                using (StreamWriter writer = new StreamWriter(client.GetStream()))
+                {
+                    while (!string.IsNullOrEmpty(reader.ReadLine()))
+                    {
+                    }
+                    writer.Write("HTTP/1.0 200 OK\r\nContent-Type: text/xml\r\n\r\n" + versionXml);
+                }
+            });
+            if (versionXml == null)
+            {
+                listener.Stop();
+            }
+            else
+            {
+                server.Start();
+            }
+
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+            try
+            {
+                return new Updater(string.Empty).CheckUpdates();
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        private static string VersionXml(Version version)
+        {
+            return "<?xml version=\"1.0\"?><resizeMyPhotos><version>" + version + "</version><url>http://downloads.example/new</url></resizeMyPhotos>";
+        }
+
+        [Fact]
+        public void TheServedVersionIsComparedWithTheProgramsOwn()
+        {
+            Version current = Assembly.GetEntryAssembly().GetName().Version;
+
+            UpdateCheckResult newer = Check(VersionXml(new Version(current.Major + 1, 0)));
+            Assert.Equal(VersionStatus.IsOlder, newer.versionStatus);
+            Assert.Equal(new Version(current.Major + 1, 0), newer.availableVersion);
+            Assert.Equal("http://downloads.example/new", newer.downloadUrl);
+
+            Assert.Equal(VersionStatus.IsUpToDate, Check(VersionXml(current)).versionStatus);
+            Assert.Equal(VersionStatus.IsNewer, Check(VersionXml(new Version(0, 1))).versionStatus);
+            Assert.Equal(VersionStatus.Undefined, Check(null).versionStatus);
+            Assert.Equal(string.Empty, Check(VersionXml(current).Replace("http://downloads", "file://downloads")).downloadUrl);
+        }
+
+        [Fact]
+        public void OnlyWebAddressesAreOpened()
+        {
+            Updater updater = new Updater("platform=X64");
+            Assert.Throws<ArgumentException>(() => updater.OpenUrl("file:///etc/passwd"));
+            Assert.Throws<ArgumentException>(() => updater.OpenUrl("ftp://downloads.example/"));
+        }
+
+        [Fact]
+        public void TheWindowTellsTheDownloadPageThePlatform()
+        {
+            Assert.Equal(NativeSystemInfo.Platform.X64, NativeSystemInfo.GetPlatform());
+            Helpers.UseFreshSettings();
+            using (MainForm form = new MainForm())
+            {
+                Updater updater = Helpers.Field<Updater>(form, "updater");
+                Assert.Equal("platform=X64", Helpers.Field<string>(updater, "extraUrlArguments"));
+            }
+        }
+    }
+}
