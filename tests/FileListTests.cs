@@ -42,13 +42,14 @@ namespace ResizeMyPhotos.Tests
                 form.Show();
                 ListView list = Helpers.Field<ListView>(form, "lvFiles");
                 form.AddFiles(Directory.GetFiles(folder));
-                Helpers.WaitFor(() => list.Items.Count == 3);
+                Helpers.WaitFor(() => Helpers.Field<ImageList>(form, "imlLarge").Images.Count == 3);
 
                 ListViewItem bigRow = list.Items.Cast<ListViewItem>().Single(item => item.Text == big);
                 Assert.Equal("1.2 MB", bigRow.SubItems[1].Text);
                 Assert.Equal(new DateTime(2021, 3, 4, 5, 6, 7).ToString(), bigRow.SubItems[4].Text);
                 Assert.Equal(string.Empty, list.Items.Cast<ListViewItem>().Single(item => item.Text == plain).SubItems[4].Text);
-                Assert.Equal(3, Helpers.Field<ImageList>(form, "imlLarge").Images.Count);
+                Assert.Equal(3, list.Items.Count);
+                Assert.All(list.Items.Cast<ListViewItem>(), item => Assert.NotNull(((ListViewRow)((ListViewExtendedItem)item).Data).Thumbnail));
 
                 Helpers.Call(form, "lvFiles_ColumnClick", list, new ColumnClickEventArgs(1));
                 Assert.Equal(new[] { "plain.png", "small.jpg", "big.jpg" }, Names(list));

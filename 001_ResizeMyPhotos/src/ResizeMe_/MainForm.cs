@@ -38,6 +38,7 @@ namespace ResizeMe_
         private BatchResizer batchResizer;
         private Updater updater;
         private List<string> filesToLoad = new List<string>();
+        private List<ListViewExtendedItem> loadingRows = new List<ListViewExtendedItem>();
         private ListViewRowComparer sorter = new ListViewRowComparer() { Column = -1 };
 
         public MainForm()
@@ -132,31 +133,51 @@ namespace ResizeMe_
             this.filesToLoad.AddRange(fileNames.Where(f => BatchResizer.GetImageFileType(f) != ImgFileType.Unknown));
             if (!this.bwLoadRows.IsBusy && this.filesToLoad.Count > 0)
             {
+                this.loadingRows.Clear();
                 List<string> batch = new List<string>(this.filesToLoad);
                 this.filesToLoad.Clear();
                 this.bwLoadRows.RunWorkerAsync(batch);
             }
         }
 
+        /// <summary>
+        /// Reports each file's row first, then each thumbnail with the index of its row in this batch.
+        /// </summary>
         private void bwLoadRows_DoWork(object sender, DoWorkEventArgs e)
         {
-            foreach (string fileName in (List<string>)e.Argument)
+            List<string> fileNames = (List<string>)e.Argument;
+            foreach (string fileName in fileNames)
             {
                 FileInfo info = new FileInfo(fileName);
                 RowDataObject rowData;
-                rowData.data = new ListViewRow(MakeThumbnail(fileName), fileName, info.Length, info.CreationTime, info.LastWriteTime, ImageHandling.GetDateTaken(fileName));
+                rowData.data = new ListViewRow(null, fileName, info.Length, info.CreationTime, info.LastWriteTime, ImageHandling.GetDateTaken(fileName));
                 this.bwLoadRows.ReportProgress(0, rowData);
+            }
+            for (int i = 0; i < fileNames.Count; i++)
+            {
+                Thumbnail thumbnail;
+                thumbnail.img = MakeThumbnail(fileNames[i]);
+                thumbnail.idx = i;
+                this.bwLoadRows.ReportProgress(0, thumbnail);
             }
         }
 
         private void bwLoadRows_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            ListViewRow row = ((RowDataObject)e.UserState).data;
-            this.imlLarge.Images.Add(row.Thumbnail);
-            this.imlSmall.Images.Add(row.Thumbnail);
-            ListViewExtendedItem item = new ListViewExtendedItem(this.lvFiles, row);
-            item.ImageIndex = this.imlLarge.Images.Count - 1;
-            this.lvFiles.Items.Add(item);
+            if (e.UserState is RowDataObject)
+            {
+                ListViewExtendedItem item = new ListViewExtendedItem(this.lvFiles, ((RowDataObject)e.UserState).data);
+                this.loadingRows.Add(item);
+                this.lvFiles.Items.Add(item);
+                return;
+            }
+
+            Thumbnail thumbnail = (Thumbnail)e.UserState;
+            ListViewExtendedItem row = this.loadingRows[thumbnail.idx];
+            ((ListViewRow)row.Data).Thumbnail = thumbnail.img;
+            this.imlLarge.Images.Add(thumbnail.img);
+            this.imlSmall.Images.Add(thumbnail.img);
+            row.ImageIndex = this.imlLarge.Images.Count - 1;
         }
 
         private void bwLoadRows_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
