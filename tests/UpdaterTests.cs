@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using ResizeMe_;
 using RMP_Updater;
@@ -86,12 +87,17 @@ namespace ResizeMyPhotos.Tests
         [Fact]
         public void TheWindowTellsTheDownloadPageThePlatform()
         {
-            Assert.Equal(NativeSystemInfo.Platform.X64, NativeSystemInfo.GetPlatform());
+            // The platform of the machine the test runs on, as NativeSystemInfo maps the processor.
+            NativeSystemInfo.Platform expected =
+                RuntimeInformation.OSArchitecture == Architecture.X64 ? NativeSystemInfo.Platform.X64
+                : RuntimeInformation.OSArchitecture == Architecture.X86 ? NativeSystemInfo.Platform.X86
+                : NativeSystemInfo.Platform.Unknown;
+            Assert.Equal(expected, NativeSystemInfo.GetPlatform());
             Helpers.UseFreshSettings();
             using (MainForm form = new MainForm())
             {
                 Updater updater = Helpers.Field<Updater>(form, "updater");
-                Assert.Equal("platform=X64", Helpers.Field<string>(updater, "extraUrlArguments"));
+                Assert.Equal("platform=" + expected, Helpers.Field<string>(updater, "extraUrlArguments"));
             }
         }
     }
