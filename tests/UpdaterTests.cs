@@ -1,10 +1,10 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Threading;
 using ResizeMe_;
 using RMP_Updater;
 using RMP_Utils;
@@ -15,33 +15,36 @@ namespace ResizeMyPhotos.Tests
     public class UpdaterTests
     {
         /// <summary>
-        /// Checks with the update address's requests sent to a one-answer server on this machine,
-        /// or to a closed port when versionXml is null.
+        /// Checks with the update address's requests sent to the update-server stand-in from stubs/,
+        /// serving versionXml, or to a closed port when versionXml is null.
         /// </summary>
         private static UpdateCheckResult Check(string versionXml)
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            Thread server = new Thread(() =>
+            listener.Stop();
+            Process server = null;
+            if (versionXml != null)
             {
-                using (TcpClient client = listener.AcceptTcpClient())
-                using (StreamReader reader = new StreamReader(client.GetStream()))
-                using (StreamWriter writer = new StreamWriter(client.GetStream()))
+                string file = Path.Combine(Helpers.NewFolder(), "version.xml");
+                File.WriteAllText(file, versionXml);
+                string script = Path.Combine(Path.GetDirectoryName(typeof(UpdaterTests).Assembly.Location), "..", "..", "..", "stubs", "update_server.py");
+                ProcessStartInfo start = new ProcessStartInfo("python3", "\"" + script + "\" " + port) { UseShellExecute = false };
+                start.EnvironmentVariables["UPDATE_VERSION_XML"] = file;
+                server = Process.Start(start);
+                Helpers.WaitFor(() =>
                 {
-                    while (!string.IsNullOrEmpty(reader.ReadLine()))
+                    try
                     {
+                        new TcpClient("127.0.0.1", port).Close();
+                        return true;
                     }
-                    writer.Write("HTTP/1.0 200 OK\r\nContent-Type: text/xml\r\n\r\n" + versionXml);
-                }
-            });
-            if (versionXml == null)
-            {
-                listener.Stop();
-            }
-            else
-            {
-                server.Start();
+                    catch (SocketException)
+                    {
+                        return false;
+                    }
+                });
             }
 
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
@@ -51,7 +54,10 @@ namespace ResizeMyPhotos.Tests
             }
             finally
             {
-                listener.Stop();
+                if (server != null)
+                {
+                    server.Kill();
+                }
             }
         }
 

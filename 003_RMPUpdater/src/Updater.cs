@@ -7,7 +7,7 @@ namespace RMP_Updater
 {
     public class Updater
     {        
-        private const string XMLURL = "http://updates.example/downloads/version.xml";
+        private const string XMLURL = "https://updates.example/downloads/version.xml";
         private string extraUrlArguments = string.Empty;
 
         public Updater(string extraUrlArguments)
@@ -24,7 +24,7 @@ namespace RMP_Updater
 
             var urlToOpen = url; 
             if (!string.IsNullOrEmpty(extraUrlArguments)) {
-                urlToOpen = urlToOpen + "?" + extraUrlArguments;
+                urlToOpen = urlToOpen + (urlToOpen.Contains("?") ? "&" : "?") + extraUrlArguments;
             }
             Process.Start(urlToOpen);
         }
