@@ -41,9 +41,11 @@ namespace ResizeMyPhotos.Tests
             File.WriteAllLines(Path.Combine(folder, "de.txt"), new[]
             {
                 "; MainForm.lblSize=Commented out",
+                "[MainForm]",
                 "MainForm.btnGo=Los",
                 "MainForm.ddlQuality-1=Mittel",
-                "strTwoLines=eins\\nzwei"
+                "strTwoLines=eins\\nzwei",
+                "strEquals=a = b"
             });
             Locales locales = new Locales(folder, "de.txt");
             using (Form form = new Form())
@@ -66,6 +68,7 @@ namespace ResizeMyPhotos.Tests
             }
             Assert.Equal("eins" + System.Environment.NewLine + "zwei", locales.GetString("strTwoLines"));
             Assert.Equal(string.Empty, locales.GetString("strMissing"));
+            Assert.Equal("a = b", locales.GetString("strEquals"));
 
             string copied = Clipboard.GetText();
             Assert.Contains("MainForm.lblSize=Size", copied);

@@ -124,13 +124,12 @@ namespace RMP_Locales
                 string line = string.Empty;
                 while ((line = tr.ReadLine()) != null)
                 {
-                    if ((!string.IsNullOrEmpty(line)) && (!line.StartsWith(";")))
+                    if ((!string.IsNullOrEmpty(line)) && (!line.StartsWith(";")) && (line.Contains("=")))
                     {
                         string key = line.Split('=')[0].Trim();
-                        // Text after a second '=' is dropped, and a non-comment line with no '='
-                        // throws IndexOutOfRangeException here. Only the first line whose key
-                        // matches is used.
-                        string value = line.Split('=')[1].Trim();
+                        // The value is all the text after the first '=', and a line with no '='
+                        // is skipped. Only the first line whose key matches is used.
+                        string value = line.Substring(line.IndexOf('=') + 1).Trim();
 
                         if (key == name)
                         {
