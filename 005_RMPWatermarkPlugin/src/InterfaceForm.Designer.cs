@@ -296,6 +296,7 @@ namespace RMP_WatermarkPlugin {
             parameters.Add("watermarkText", this.txtWatermarkText.Text);
             parameters.Add("fontFamilyName", this.fontDialog1.Font.FontFamily.Name);
             parameters.Add("fontSize", this.fontDialog1.Font.Size);
+            parameters.Add("fontStyle", (int)this.fontDialog1.Font.Style);
             parameters.Add("fontColor", this.colorDialog1.Color.ToArgb());
             parameters.Add("vPosition", this.ddlVPosition.SelectedIndex);
             parameters.Add("hPosition", this.ddlHPosition.SelectedIndex);
@@ -312,7 +313,7 @@ namespace RMP_WatermarkPlugin {
                 this.txtWatermarkText.Text = (string)parameters["watermarkText"];
             }
             if (parameters.ContainsKey("fontFamilyName") && parameters.ContainsKey("fontSize")) {
-                this.fontDialog1.Font = new System.Drawing.Font((string)parameters["fontFamilyName"], (float)parameters["fontSize"]);
+                this.fontDialog1.Font = new System.Drawing.Font((string)parameters["fontFamilyName"], (float)parameters["fontSize"], parameters.ContainsKey("fontStyle") ? (System.Drawing.FontStyle)(int)parameters["fontStyle"] : System.Drawing.FontStyle.Regular);
                 this.DisplayFontAsString();
             }
             if (parameters.ContainsKey("fontColor")) {

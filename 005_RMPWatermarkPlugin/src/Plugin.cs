@@ -83,7 +83,9 @@ namespace RMP_WatermarkPlugin {
             Color semiTransparentColor = Color.FromArgb(alphaValue, Color.FromArgb((int)parameters["fontColor"]));
             SolidBrush fontBrush = new SolidBrush(semiTransparentColor);
 
-            Font watermarkFont = new Font((string)parameters["fontFamilyName"], (float)parameters["fontSize"]);
+            // Parameters saved without a style draw in the regular style.
+            FontStyle fontStyle = parameters.ContainsKey("fontStyle") ? (FontStyle)(int)parameters["fontStyle"] : FontStyle.Regular;
+            Font watermarkFont = new Font((string)parameters["fontFamilyName"], (float)parameters["fontSize"], fontStyle);
             string watermarkText = parameters["watermarkText"].ToString();
 
             // Measured size drives centring and far-edge alignment, so text wider than the image
@@ -116,6 +118,9 @@ namespace RMP_WatermarkPlugin {
             }
 
             imagedrawer.DrawString(watermarkText, watermarkFont, fontBrush, position_x, position_y);
+            watermarkFont.Dispose();
+            fontBrush.Dispose();
+            imagedrawer.Dispose();
             return image;
         }
     }
