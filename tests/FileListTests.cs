@@ -41,6 +41,7 @@ namespace ResizeMyPhotos.Tests
             {
                 form.Show();
                 ListView list = Helpers.Field<ListView>(form, "lvFiles");
+                list.Columns[4].DisplayIndex = 0;
                 form.AddFiles(Directory.GetFiles(folder));
                 Helpers.WaitFor(() => Helpers.Field<ImageList>(form, "imlLarge").Images.Count == 3);
 

@@ -105,6 +105,25 @@ namespace ResizeMyPhotos.Tests
         }
 
         [Fact]
+        public void KeptTimestampsAreTheSourcesEvenWhenTheOutputReplacesIt()
+        {
+            string folder = Helpers.NewFolder();
+            string jpeg = Helpers.WriteImage(folder, "same.jpg", 400, 300, ImageFormat.Jpeg);
+            System.DateTime written = new System.DateTime(2020, 1, 2, 3, 4, 5);
+            File.SetLastWriteTime(jpeg, written);
+            ResizeSettings settings = Absolute(100);
+            settings.namingMethod = NamingMethod.KeepOriginal;
+            settings.keepTimeStamps = true;
+            BatchResizer resizer = new BatchResizer(new List<string> { jpeg }, settings, MainForm.locales);
+            resizer.confirmOverwriteDelegate = name => new KeyValuePair<bool, bool>(true, true);
+
+            Helpers.Run(resizer);
+
+            Assert.Equal(new Size(100, 75), Helpers.SizeOf(jpeg));
+            Assert.Equal(written, File.GetLastWriteTime(jpeg));
+        }
+
+        [Fact]
         public void PreservedStructureComparesWholeFolderNames()
         {
             char s = Path.DirectorySeparatorChar;

@@ -387,14 +387,18 @@ namespace ResizeMe_
                 CopyEXIF(imgFileName, resizedImage);
             }
             ProcessPlugins(ControlPoint.AfterResize, ref resizedImage);
+            // The source's times are read before the save, which replaces the source itself when
+            // both paths are the same.
+            FileInfo origInfo = new FileInfo(imgFileName);
+            origInfo.Refresh();
             ImageHandling.SaveImage(resizedImage, newFileName, settings.imageQuality);
             // copy timestamps?
             if (settings.keepTimeStamps)
             {
                 // This runs after the save, since writing the file resets its write time.
-                CopyTimeStamps(imgFileName, newFileName);
+                CopyTimeStamps(origInfo, newFileName);
             }
-            origImage.Dispose();
+            resizedImage.Dispose();
         }
 
         private void ProcessPlugins(ControlPoint controlPoint, ref Image resizedImage)
@@ -409,8 +413,13 @@ namespace ResizeMe_
                     {
                         // Plugins chain in EnabledPlugins order, each receiving the previous
                         // output. Only plugins that have parameters in settings and match the
-                        // control point run.
-                        resizedImage = plugin.ProcessImage(settings.pluginParameters[plugin.PluginIdentifier], resizedImage);
+                        // control point run. An image that a plugin replaces is disposed.
+                        Image processedImage = plugin.ProcessImage(settings.pluginParameters[plugin.PluginIdentifier], resizedImage);
+                        if (processedImage != resizedImage)
+                        {
+                            resizedImage.Dispose();
+                        }
+                        resizedImage = processedImage;
                     }
                 }
             }
@@ -475,9 +484,8 @@ namespace ResizeMe_
             }
         }
 
-        private void CopyTimeStamps(string fromFileName, string toFileName)
+        private void CopyTimeStamps(FileInfo origInfo, string toFileName)
         {
-            FileInfo origInfo = new FileInfo(fromFileName);
             FileInfo newInfo = new FileInfo(toFileName);
             newInfo.CreationTime = origInfo.CreationTime;
             newInfo.LastWriteTime = origInfo.LastWriteTime;

@@ -41,8 +41,10 @@ namespace ResizeMe_
 
             var keyStr = String.Format("{0}\\shell\\{1}", fileType, shellKeyName);
 
-            if (Registry.ClassesRoot.OpenSubKey(keyStr) != null)
+            RegistryKey key = Registry.ClassesRoot.OpenSubKey(keyStr);
+            if (key != null)
             {
+                key.Close();
                 // Deletes the command subkey too; removing only the shell key would fail while it
                 // has children.
                 Registry.ClassesRoot.DeleteSubKeyTree(keyStr);

@@ -176,14 +176,14 @@ namespace ResizeMyPhotos_
 
         /// <summary>
         /// Draws a 30-cell bar between columns 1 and 30 of the current line, with brackets at
-        /// columns 0 and 32. Example: progress 50 of 100 gives 0.3 × 50 = 15 gray cells.
+        /// columns 0 and 31. Example: progress 50 of 100 gives 0.3 × 50 = 15 gray cells.
         /// </summary>
         static void DrawTextProgressBar(int progress, int total)
         {
             //draw empty progress bar
             Console.CursorLeft = 0;
             Console.Write("["); //start
-            Console.CursorLeft = 32;
+            Console.CursorLeft = 31;
             Console.Write("]"); //end
             Console.CursorLeft = 1;
             float onechunk = 30.0f / total;
@@ -200,7 +200,7 @@ namespace ResizeMyPhotos_
             }
 
             //draw unfilled part
-            for (int i = position; i <= 31; i++)
+            for (int i = position; i <= 30; i++)
             {
                 Console.BackgroundColor = ConsoleColor.Black;
                 Console.CursorLeft = position++;

@@ -51,10 +51,11 @@ namespace ResizeMyPhotos_.ListViewCustomizations
                         // equal the column's Name, not its header text.
                         if (attrObj.GetType() == typeof(ListViewColumnAttribute) && attrObj.ToString() == hdr.Name)
                         {                            
-                            // The column shown first supplies the row's Text; every other match is
-                            // appended, so cells follow column order, and unmatched columns add no
-                            // cell.
-                            if (hdr.DisplayIndex == 0)
+                            // The first column of the collection supplies the row's Text, which the
+                            // list shows under that column wherever it is displayed; every other
+                            // match is appended, so cells follow column order, and unmatched
+                            // columns add no cell.
+                            if (hdr.Index == 0)
                                 Text = Convert.ToString(pI.GetValue(data, null));
                             else
                                 SubItems.Add(Convert.ToString(pI.GetValue(data, null)));

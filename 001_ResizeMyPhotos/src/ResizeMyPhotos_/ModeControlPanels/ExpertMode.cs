@@ -170,8 +170,10 @@ namespace ResizeMyPhotos_.ModeControlPanels
         /// <param name="e">Event arguments.</param>
         private void txtNumberFix_Validating(object sender, CancelEventArgs e)
         {
-            // Digits only, so "0" and leading zeros such as "007" are accepted.
-            if (!Regex.IsMatch(this.txtSequenceStartNb.Text, "^[0-9]+$"))
+            // Digits only, so "0" and leading zeros such as "007" are accepted; a number too large
+            // for an int is rejected.
+            int startNumber;
+            if (!Regex.IsMatch(this.txtSequenceStartNb.Text, "^[0-9]+$") || !int.TryParse(this.txtSequenceStartNb.Text, out startNumber))
             {
                 MessageBox.Show(MainForm.locales.GetString("strInvalidSequenceDlg"), MainForm.locales.GetString("strInvalidSequenceCpt"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 e.Cancel = true;
@@ -236,9 +238,9 @@ namespace ResizeMyPhotos_.ModeControlPanels
         /// <param name="e">Event arguments.</param>
         private void txtAbsoluteSize_Validating(object sender, CancelEventArgs e)
         {
-            // Only a positive whole number without leading zeros is accepted, and no upper bound
-            // is checked here.
-            if (!Regex.IsMatch(this.txtAbsoluteSize.Text, "^[1-9][0-9]*$"))
+            // Only a positive whole number without leading zeros that fits in an int is accepted.
+            int size;
+            if (!Regex.IsMatch(this.txtAbsoluteSize.Text, "^[1-9][0-9]*$") || !int.TryParse(this.txtAbsoluteSize.Text, out size))
             {
                 MessageBox.Show(MainForm.locales.GetString("strInvalidAbsoluteSizeDlg"), MainForm.locales.GetString("strInvalidAbsoluteSizeCpt"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 e.Cancel = true;
