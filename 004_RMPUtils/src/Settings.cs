@@ -83,9 +83,9 @@ namespace RMP_Utils
         public static Settings DeSerializeFromFile(string fileName)
         {
             var ser = new XmlSerializer(typeof(Settings));
-            using (TextReader writer = new StreamReader(fileName))
+            using (TextReader reader = new StreamReader(fileName))
             {
-                return (Settings)ser.Deserialize(writer);
+                return (Settings)ser.Deserialize(reader);
             }
         }
 

@@ -124,7 +124,7 @@ namespace RMP_Utils
             {
                 // Prefix of the first i+1 segments, e.g. i=1 on "C:\a\b" gives "C:\a".
                 var testDir = string.Join(separator.ToString(), inputDirSplitted, 0, i + 1);
-                var isCommonAsd = false;
+                var isNotCommon = false;
                 foreach (var cur in allInputDirectoriesOrFiles)
                 {
                     string dirName = string.Empty;
@@ -136,13 +136,13 @@ namespace RMP_Utils
                     // Whole segments are compared, so "C:\ab" does not lie inside "C:\a".
                     if (dirName != inputDirectory && dirName != testDir && !dirName.StartsWith(testDir + separator))
                     {
-                        isCommonAsd = true;
+                        isNotCommon = true;
                         break;
                     }
                 }
 
                 // We're at one step too far
-                if (isCommonAsd)
+                if (isNotCommon)
                 {
                     // The prefix one segment shorter is the last one that matched every input; for
                     // i=0 this gives an empty string.

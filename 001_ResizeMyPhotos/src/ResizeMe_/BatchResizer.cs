@@ -94,7 +94,7 @@ namespace ResizeMe_
             }
             string oldFileNameOnly = Path.GetFileNameWithoutExtension(oldFileName);
             string oldFileNameExt = Path.GetExtension(oldFileName);
-            string oldFileNamePath = string.Empty;
+            string newFilePath = string.Empty;
             // GetNamingStr advances the sequence on every call, so this method must run exactly
             // once per file. OnDoWork calls it before the overwrite check, so a skipped file still
             // uses up a number.
@@ -129,29 +129,29 @@ namespace ResizeMe_
             }
             if (settings.namingMethod == NamingMethod.AddPrefix)
             {
-                oldFileNamePath = Path.Combine(newDirectory, namingStr + oldFileNameOnly + oldFileNameExt);
+                newFilePath = Path.Combine(newDirectory, namingStr + oldFileNameOnly + oldFileNameExt);
             }
             else if (settings.namingMethod == NamingMethod.AddSuffix)
             {
-                oldFileNamePath = Path.Combine(newDirectory, oldFileNameOnly + namingStr + oldFileNameExt);
+                newFilePath = Path.Combine(newDirectory, oldFileNameOnly + namingStr + oldFileNameExt);
             }
             else if (settings.namingMethod == NamingMethod.NewFileName)
             {
-                oldFileNamePath = Path.Combine(newDirectory, namingStr + oldFileNameExt);
+                newFilePath = Path.Combine(newDirectory, namingStr + oldFileNameExt);
             }
             else
             {
                 // Any other naming method keeps the original name, so only the directory can
                 // differ. The source extension is kept in every case.
-                oldFileNamePath = Path.Combine(newDirectory, oldFileNameOnly + oldFileNameExt);
+                newFilePath = Path.Combine(newDirectory, oldFileNameOnly + oldFileNameExt);
             }
             // This also creates preserved subdirectories, and it happens even if the file is later
             // skipped.
-            if (!Directory.Exists(Path.GetDirectoryName(oldFileNamePath)))
+            if (!Directory.Exists(Path.GetDirectoryName(newFilePath)))
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(oldFileNamePath));
+                Directory.CreateDirectory(Path.GetDirectoryName(newFilePath));
             }
-            return oldFileNamePath;
+            return newFilePath;
         }
 
         private string GetNamingStr()

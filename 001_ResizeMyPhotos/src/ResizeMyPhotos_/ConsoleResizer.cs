@@ -36,13 +36,13 @@ namespace ResizeMyPhotos_
         public void Resize()
         {
             // try get command line arguments
-            string language;
+            string executablePath;
             List<String> fileNamesFromCommandLine;
             string profileName;
             bool commandLineSilent;
 
-            // The language value is read here but not used further in this method.
-            Utils.ExtractCommandLineArgs(out language, out fileNamesFromCommandLine,
+            // The executable path is read here but not used further in this method.
+            Utils.ExtractCommandLineArgs(out executablePath, out fileNamesFromCommandLine,
                 out profileName, out commandLineSilent, out overwriteAll);
             
             // Without a profile there is nothing to resize, so the user is told and the method
