@@ -49,7 +49,7 @@ namespace RMP_Locales
 
             rm = ResourceManager.CreateFileBasedResourceManager(
                 filename, 
-                AppDomain.CurrentDomain.BaseDirectory.ToString(), 
+                AppDomain.CurrentDomain.BaseDirectory, 
                 null);
 
             // Get CultureInfo object for the language
@@ -79,7 +79,7 @@ namespace RMP_Locales
             foreach (string fn in Directory.GetFiles(libraryPath, "RMP_Locale.*.resources"))
             {
                 string filename = Path.Combine(Path.GetDirectoryName(fn), Path.GetFileNameWithoutExtension(fn));
-                ResourceManager rm = ResourceManager.CreateFileBasedResourceManager(filename, AppDomain.CurrentDomain.BaseDirectory.ToString(), null);
+                ResourceManager rm = ResourceManager.CreateFileBasedResourceManager(filename, AppDomain.CurrentDomain.BaseDirectory, null);
 
                 try
                 {

@@ -40,7 +40,7 @@ namespace ResizeMe_
             {
                 // GetNamingStr increments before use, so starting one below makes the first file
                 // get the start number. For example, start 1 stores 0 and the first name uses 1.
-                this.sequenceCurrentValue = (int)(settings.fixSequenceStartNumber - 1);
+                this.sequenceCurrentValue = settings.fixSequenceStartNumber - 1;
             }
         }
 
@@ -215,7 +215,7 @@ namespace ResizeMe_
                         return origSize;
                     }
                     newSize.Height = sizeInPixels;
-                    newSize.Width = (int)((double)origSize.Width * coeff);
+                    newSize.Width = (int)(origSize.Width * coeff);
                 }
                 else
                 {
@@ -224,7 +224,7 @@ namespace ResizeMe_
                     {
                         return origSize;
                     }
-                    newSize.Height = (int)((double)origSize.Height * coeff);
+                    newSize.Height = (int)(origSize.Height * coeff);
                     newSize.Width = sizeInPixels;
                 }
                 if (newSize.Width == 0)
@@ -246,7 +246,7 @@ namespace ResizeMe_
                     return origSize;
                 }
                 newSize.Height = sizeInPixels;
-                newSize.Width = (int)((double)origSize.Width * coeff);
+                newSize.Width = (int)(origSize.Width * coeff);
                 if (newSize.Width == 0)
                 {
                     newSize.Width = 1;
@@ -265,7 +265,7 @@ namespace ResizeMe_
                 {
                     return origSize;
                 }
-                newSize.Height = (int)((double)origSize.Height * coeff);
+                newSize.Height = (int)(origSize.Height * coeff);
                 newSize.Width = sizeInPixels;
                 if (newSize.Width == 0)
                 {

@@ -136,9 +136,7 @@ namespace ResizeMyPhotos_
             }
             // Y gives (true, true), N gives (true, false), A gives (false, true) and L gives
             // (false, false).
-            KeyValuePair<bool, bool> result = new KeyValuePair<bool, bool>(input == ConsoleKey.Y || input == ConsoleKey.N, input == ConsoleKey.Y || input == ConsoleKey.A);
-            
-            return result;
+            return new KeyValuePair<bool, bool>(input == ConsoleKey.Y || input == ConsoleKey.N, input == ConsoleKey.Y || input == ConsoleKey.A);
         }
 
         private void batchResizer_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

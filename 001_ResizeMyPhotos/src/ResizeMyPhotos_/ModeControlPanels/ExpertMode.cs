@@ -197,10 +197,8 @@ namespace ResizeMyPhotos_.ModeControlPanels
                 return;
             }
 
-            int temp = -1;
-            bool isInt = int.TryParse(this.txtRelativeSize.Text, out temp);
-            
-            if (!isInt || temp < 1 || temp > 100)
+            int relativeSize;
+            if (!int.TryParse(this.txtRelativeSize.Text, out relativeSize) || relativeSize < 1 || relativeSize > 100)
             {
                 MessageBox.Show(MainForm.locales.GetString("strInvalidRelativeSizeDlg"), MainForm.locales.GetString("strInvalidRelativeSizeCpt"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 e.Cancel = true;
